@@ -3,15 +3,14 @@ using UnityEngine;
 namespace Rentetor.Tools.Condition
 {
     [CreateTypeConditionMenu(foldoutName = "Bool", menuName = "Bool")]
-
     public class BoolCondition : Condition
     {
         [SerializeField] private bool _value;
         
-        public bool Value 
-        { 
+        public bool Value
+        {
             get => _value;
-            set => _value = value; 
+            set => _value = value;
         }
 
         public override bool Evaluate()
